@@ -64,7 +64,7 @@ namespace UnityEngine.ProBuilder.KdTree.Math
         /// </summary>
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 0x12A458, XrefRangeEnd = 0x12A459, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         [CallerCount(0)]
-        public virtual unsafe bool AreEqual(Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppArrayBase<T> a, Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppArrayBase<T> b)
+        public virtual unsafe bool AreEqual(Il2CppArrayBase<T> a, Il2CppArrayBase<T> b)
         {
             System.IntPtr exception;
             // Fails early on a wrapper whose native object is gone, before any argument is
@@ -169,7 +169,7 @@ namespace UnityEngine.ProBuilder.KdTree.Math
         /// (4,6) it gives 9+16=25, not 5. Both arrays are expected to have the same dimension.
         /// </summary>
         [CallerCount(0)]
-        public virtual unsafe T DistanceSquaredBetweenPoints(Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppArrayBase<T> a, Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppArrayBase<T> b)
+        public virtual unsafe T DistanceSquaredBetweenPoints(Il2CppArrayBase<T> a, Il2CppArrayBase<T> b)
         {
             System.IntPtr exception;
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
